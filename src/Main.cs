@@ -280,13 +280,14 @@ public partial class Main : System.Windows.Forms.Form
 		if(e.KeyCode.Equals(Keys.Delete))
 		{
 			// dirList and directoryList are parallel lists, so each selected item is removed from
-			// both. dirList goes first because removing from the ListBox moves SelectedIndex to
-			// the next selected item. The loop runs until no selection remains, since
-			// SelectedIndex gives only the lowest selected index.
+			// both. The last selected item goes first, so the selected indices still to remove stay
+			// valid (Mono's ListBox drops, rather than moves, the selection after a removed item).
+			// The loop runs until no selection remains.
 			while(directoryList.SelectedItem != null)
 			{
-				dirList.removeElementAt(directoryList.SelectedIndex);
-				directoryList.Items.RemoveAt(directoryList.SelectedIndex);
+				int index = directoryList.SelectedIndices[directoryList.SelectedIndices.Count-1];
+				dirList.removeElementAt(index);
+				directoryList.Items.RemoveAt(index);
 			}
 			progressText.Text = directoryList.Items.Count+" item(s) in list.";
 		}
@@ -304,10 +305,10 @@ public partial class Main : System.Windows.Forms.Form
 	}
 	
 	/// <summary>
-	/// Reports whether two entries would end up with the same name in the same folder. Names are
-	/// sorted case-insensitively, with each folder path moved alongside its name. Then only
-	/// neighbouring entries are compared, using case-sensitive equality for both name and folder.
-	/// With zero or one entry it returns false.
+	/// Reports whether two entries would end up with the same name in the same folder. Entries are
+	/// sorted by name, then folder (ordinal, so equal pairs always stand side by side), with each
+	/// folder path moved alongside its name. Then neighbouring entries are compared, using
+	/// case-sensitive equality for both name and folder. With zero or one entry it returns false.
 	/// </summary>
 	private bool doubledNames()
 	{
@@ -327,7 +328,7 @@ public partial class Main : System.Windows.Forms.Form
 			string length = lengthTemp.elementAt(i).ToString();
 			// Shifts larger names one place right; when the loop ends, j+1 is the slot for value.
 			// For names b, c, a, when i is 2 both b and c move up and a lands at index 0.
-			for(j=i-1;j>=0 && value.ToLower().CompareTo(listTemp.elementAt(j).ToString().ToLower())<0;j--)
+			for(j=i-1;j>=0 && String.CompareOrdinal(value+"|"+length,listTemp.elementAt(j)+"|"+lengthTemp.elementAt(j))<0;j--)
 			{
 				listTemp.setElementAt(listTemp.elementAt(j),j+1);
 				lengthTemp.setElementAt(lengthTemp.elementAt(j),j+1);
@@ -1184,6 +1185,145 @@ public partial class Main : System.Windows.Forms.Form
 
 	private void autoNumPositionEdit_TextChanged(object sender, System.EventArgs e)
 	{
+		checkAbilities();
+	}
+
+	private void replaceViewButton_Click(object sender, System.EventArgs e)
+	{
+		for(int i=0;i<directoryList.Items.Count;i++)
+		{
+			directoryList.Items[i] = directoryList.Items[i].ToString().Replace(replaceEdit.Text,replaceWithEdit.Text);
+		}
+		checkNames();
+	}
+
+	private void insertViewButton_Click(object sender, System.EventArgs e)
+	{
+		for(int i=0;i<directoryList.Items.Count;i++)
+		{
+			directoryList.Items[i] = insertAt(directoryList.Items[i].ToString(),insertEdit.Text,Convert.stringToInt(insertPositionEdit.Text),insertLeftRadio.Checked);
+		}
+		checkNames();
+	}
+
+	private void trimViewButton_Click(object sender, System.EventArgs e)
+	{
+		for(int i=0;i<directoryList.Items.Count;i++)
+		{
+			String name = directoryList.Items[i].ToString();
+			int count = Math.Min(Convert.stringToInt(trimEdit.Text),name.Length);
+			directoryList.Items[i] = trimLeftRadio.Checked ? name.Substring(count) : name.Substring(0,name.Length-count);
+		}
+		checkNames();
+	}
+
+	/// <summary>
+	/// Proper makes the first letter of each space-separated word upper and the rest lower; RaNdOm
+	/// picks each letter's case anew with every view.
+	/// </summary>
+	private void casingViewButton_Click(object sender, System.EventArgs e)
+	{
+		Random random = new Random();
+		for(int i=0;i<directoryList.Items.Count;i++)
+		{
+			String name = directoryList.Items[i].ToString();
+			if(casingUpperRadio.Checked)
+			{
+				name = name.ToUpper();
+			}
+			else if(casingLowerRadio.Checked)
+			{
+				name = name.ToLower();
+			}
+			else
+			{
+				char[] letters = name.ToLower().ToCharArray();
+				for(int j=0;j<letters.Length;j++)
+				{
+					if(casingRandomRadio.Checked ? random.Next(2) == 0 : (j == 0 || letters[j-1] == ' '))
+					{
+						letters[j] = Char.ToUpper(letters[j]);
+					}
+				}
+				name = new String(letters);
+			}
+			directoryList.Items[i] = name;
+		}
+		checkNames();
+	}
+
+	private void truncateViewButton_Click(object sender, System.EventArgs e)
+	{
+		int length = Convert.stringToInt(truncateEdit.Text);
+		for(int i=0;i<directoryList.Items.Count;i++)
+		{
+			String name = directoryList.Items[i].ToString();
+			if(name.Length > length)
+			{
+				directoryList.Items[i] = name.Substring(0,length);
+			}
+		}
+		checkNames();
+	}
+
+	/// <summary>
+	/// The first item gets the number in autoNumEdit, each next item one more.
+	/// </summary>
+	private void autoNumViewButton_Click(object sender, System.EventArgs e)
+	{
+		int number = Convert.stringToInt(autoNumEdit.Text);
+		for(int i=0;i<directoryList.Items.Count;i++)
+		{
+			directoryList.Items[i] = insertAt(directoryList.Items[i].ToString(),""+(number+i),Convert.stringToInt(autoNumPositionEdit.Text),autoNumLeftRadio.Checked);
+		}
+		checkNames();
+	}
+
+	/// <summary>
+	/// Add appends the extension of the stored path; Remove takes the shown name's extension off.
+	/// </summary>
+	private void extViewButton_Click(object sender, System.EventArgs e)
+	{
+		for(int i=0;i<directoryList.Items.Count;i++)
+		{
+			String name = directoryList.Items[i].ToString();
+			if(extAddRadio.Checked)
+			{
+				directoryList.Items[i] = name+Functions.getExtOnly(dirList.elementAt(i).ToString());
+			}
+			else if(name.LastIndexOf(".") > -1)
+			{
+				directoryList.Items[i] = name.Substring(0,name.LastIndexOf("."));
+			}
+		}
+		checkNames();
+	}
+
+	/// <summary>
+	/// Puts text into name at position characters from its left or right end; a position past the
+	/// name's length puts it at the far end.
+	/// </summary>
+	private String insertAt(String name, String text, int position, bool fromLeft)
+	{
+		position = Math.Min(position,name.Length);
+		return name.Insert(fromLeft ? position : name.Length-position,text);
+	}
+
+	/// <summary>
+	/// A previewed name that can't be a file name resets the whole list.
+	/// </summary>
+	private void checkNames()
+	{
+		for(int i=0;i<directoryList.Items.Count;i++)
+		{
+			String name = directoryList.Items[i].ToString();
+			if(name.Length == 0 || name.IndexOfAny(new char[]{'\\','/',':','*','?','"','<','>','|'}) > -1)
+			{
+				Err.show(ERROR_INVALID_FILES);
+				resetList();
+				break;
+			}
+		}
 		checkAbilities();
 	}
 	
@@ -2223,6 +2363,7 @@ public partial class Main : System.Windows.Forms.Form
 		//
 		this.toolTipTimer.Enabled = true;
 		this.toolTipTimer.Interval = 2000;
+		this.toolTipTimer.Tick += new System.EventHandler(this.toolTipTimer_Tick);
 		//
 		// folderBrowserDialog
 		//
