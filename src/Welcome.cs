@@ -32,7 +32,19 @@ public class Welcome : System.Windows.Forms.Form
 		usesText.Text = "You have used "+dataList.getProgName()+" "+dataList.getNumUses()+" time(s).";
 		daysText.Text = daysLeft+" day(s) are left in your trial.";
 		continueButton.Enabled = daysLeft > 0;
-		dataList.getParent().Enabled = false;
+		dataList.getParent().Shown += new System.EventHandler(this.parent_Shown);
+	}
+
+	/// <summary>
+	/// The main window is disabled once it shows: under Mono a form disabled before it is first
+	/// shown takes no mouse input after it is enabled again.
+	/// </summary>
+	private void parent_Shown(object sender, System.EventArgs e)
+	{
+		if(!IsDisposed)
+		{
+			dataList.getParent().Enabled = false;
+		}
 	}
 
 	private void continueButton_Click(object sender, System.EventArgs e)
