@@ -367,12 +367,23 @@ public partial class Main : System.Windows.Forms.Form
 				// The new path is the folder of the stored path plus the name shown in the list at
 				// the same index.
 				java.io.File newName = new java.io.File(Functions.getPathOnly(dirList.elementAt(i).ToString(),"\\")+directoryList.Items[i]);
-				// dirList takes the new path before the rename is attempted, so later previews,
-				// sorts and resets start from the new names.
-				dirList.setElementAt(Functions.getPathOnly(dirList.elementAt(i).ToString(),"\\")+directoryList.Items[i],i);
-				oldName.renameTo(newName);
-				resultsString += oldName.getAbsolutePath()+" renamed to: "+newName.getName()+"; ";
-				x++;
+				// dirList takes the new path once the rename succeeds, so later previews, sorts and
+				// resets start from the new names; the stored paths inside a renamed folder follow it.
+				// A failed rename keeps the stored path and is neither counted nor logged.
+				String oldPath = dirList.elementAt(i).ToString();
+				if(oldName.renameTo(newName))
+				{
+					dirList.setElementAt(Functions.getPathOnly(dirList.elementAt(i).ToString(),"\\")+directoryList.Items[i],i);
+					for(int k=0;k<dirList.size();k++)
+					{
+						if(dirList.elementAt(k).ToString().StartsWith(oldPath+"\\"))
+						{
+							dirList.setElementAt(dirList.elementAt(i)+dirList.elementAt(k).ToString().Substring(oldPath.Length),k);
+						}
+					}
+					resultsString += oldName.getAbsolutePath()+" renamed to: "+newName.getName()+"; ";
+					x++;
+				}
 				// Repaints between renames because the loop runs on the UI thread.
 				this.Update();
 			}
@@ -414,7 +425,7 @@ public partial class Main : System.Windows.Forms.Form
 			else if(f.isDirectory())
 			{
 				progressText.Text = "Original folder name: "+Functions.getFileNameFormatted(dirList.elementAt(directoryList.SelectedIndex).ToString(),60,"\\")+
-					"     (Contains "+f.list().Length+" item(s))";
+					"     (Contains "+Convert.stringArrayToVector(f.list()).size()+" item(s))";
 				toolTip.SetToolTip(progressText,dirList.elementAt(directoryList.SelectedIndex).ToString());
 			}
 		}

@@ -143,6 +143,23 @@ public class ListJobTests
 		string log = File.ReadAllText(Path.Combine(folder, "Lorveto-File Renamer.logs"));
 		Assert.Contains("Renamed 2 item(s): ", log);
 		Assert.Contains("a.txt renamed to: A.TXT; ", log);
+
+		// A rename that fails keeps its stored path and is not counted; a renamed folder's
+		// contents follow it.
+		folder = newFolder();
+		main = startWithFiles(folder, "a.txt", "sub\\c.txt");
+		click(main, "clearButton_Click");
+		main.foldersCheckbox.Checked = true;
+		java.io.File dir = new java.io.File(Path.Combine(folder, "items"));
+		call(main, "getFileList", dir, dir, true);
+		File.WriteAllText(Path.Combine(folder, "items", "xa.txt"), "in the way");
+		main.insertEdit.Text = "x";
+		click(main, "insertViewButton_Click");
+		click(main, "processButton_Click");
+		Assert.Equal("Process Complete:  2 file(s) renamed.", main.progressText.Text);
+		Assert.EndsWith("\\a.txt", stored(main)[0]);
+		Assert.EndsWith("\\xsub\\xc.txt", stored(main)[1]);
+		Assert.True(File.Exists(Path.Combine(folder, "items", "xsub", "xc.txt")));
 	}
 
 	[Fact]
@@ -157,5 +174,13 @@ public class ListJobTests
 		click(main, "processButton_Click");
 		Assert.Equal(field<string>(main, "ERROR_SAME_NAME"), window<Err>().messageText.Text);
 		Assert.Equal(new string[]{"a1", "a3"}, Directory.GetFiles(Path.Combine(folder, "items", "F1")).Select(Path.GetFileName).OrderBy(name => name).ToArray());
+
+		// A differently cased name between them does not hide the pair either.
+		main = startWithFiles(newFolder(), "a1", "A2", "a3");
+		main.truncateEdit.Text = "1";
+		click(main, "truncateViewButton_Click");
+		Assert.Equal(new string[]{"a", "A", "a"}, shown(main));
+		click(main, "processButton_Click");
+		Assert.Equal(field<string>(main, "ERROR_SAME_NAME"), window<Err>().messageText.Text);
 	}
 }

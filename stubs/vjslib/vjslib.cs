@@ -79,7 +79,8 @@ namespace java.io
 		}
 
 		/// <summary>
-		/// The names of the folder's entries in name order, or null when the path is no folder.
+		/// The names of the folder's entries in name order, or null when the path is no folder or
+		/// can't be read.
 		/// </summary>
 		public string[] list()
 		{
@@ -87,7 +88,15 @@ namespace java.io
 			{
 				return null;
 			}
-			string[] names = global::System.IO.Directory.GetFileSystemEntries(path);
+			string[] names;
+			try
+			{
+				names = global::System.IO.Directory.GetFileSystemEntries(path);
+			}
+			catch(global::System.Exception)
+			{
+				return null;
+			}
 			for(int i=0;i<names.Length;i++)
 			{
 				names[i] = new File(names[i]).getName();
@@ -101,6 +110,12 @@ namespace java.io
 		/// </summary>
 		public bool renameTo(File dest)
 		{
+			// A rename to its own path leaves it as it is, as on Windows; Mono's Directory.Move
+			// refuses it.
+			if(path.Equals(dest.path))
+			{
+				return exists();
+			}
 			try
 			{
 				if(isDirectory())
