@@ -389,7 +389,7 @@ public partial class Main : System.Windows.Forms.Form
 			}
 			progressText.Text = "Process Complete:  "+x+" file(s) renamed.";
 			progressBar.Value = progressBar.Minimum;
-			// Each run appends one timestamped line to the log file, listing every item as "old
+			// Each run appends one timestamped line to the log file, listing every renamed item as "old
 			// path renamed to: new name;".
 			if(logResults)
 			{
