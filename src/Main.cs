@@ -314,27 +314,27 @@ public partial class Main : System.Windows.Forms.Form
 	{
 		int j=0;
 		Vector listTemp = new Vector(); //The names of the current list
-		Vector lengthTemp = new Vector(); //The paths (without names) of the current list
+		Vector folderTemp = new Vector(); //The paths (without names) of the current list
 		for(int i=0;i<directoryList.Items.Count;i++)
 		{
 			listTemp.addElement(directoryList.Items[i].ToString());
-			lengthTemp.addElement(Functions.getPathOnly(dirList.elementAt(i).ToString(),"\\"));
+			folderTemp.addElement(Functions.getPathOnly(dirList.elementAt(i).ToString(),"\\"));
 		}
 		
 		//The insertion sort
 		for(int i=1;i<listTemp.size();i++)
 		{
 			string value = listTemp.elementAt(i).ToString();
-			string length = lengthTemp.elementAt(i).ToString();
+			string folder = folderTemp.elementAt(i).ToString();
 			// Shifts larger names one place right; when the loop ends, j+1 is the slot for value.
 			// For names b, c, a, when i is 2 both b and c move up and a lands at index 0.
-			for(j=i-1;j>=0 && String.CompareOrdinal(value+"|"+length,listTemp.elementAt(j)+"|"+lengthTemp.elementAt(j))<0;j--)
+			for(j=i-1;j>=0 && String.CompareOrdinal(value+"|"+folder,listTemp.elementAt(j)+"|"+folderTemp.elementAt(j))<0;j--)
 			{
 				listTemp.setElementAt(listTemp.elementAt(j),j+1);
-				lengthTemp.setElementAt(lengthTemp.elementAt(j),j+1);
+				folderTemp.setElementAt(folderTemp.elementAt(j),j+1);
 			}
 			listTemp.setElementAt(value,j+1);
-			lengthTemp.setElementAt(length,j+1);
+			folderTemp.setElementAt(folder,j+1);
 		}
 		
 		//Finding the doubled places
@@ -342,7 +342,7 @@ public partial class Main : System.Windows.Forms.Form
 		{
 			if(listTemp.elementAt(i).Equals(listTemp.elementAt(i-1)))
 			{
-				if(lengthTemp.elementAt(i).Equals(lengthTemp.elementAt(i-1)))
+				if(folderTemp.elementAt(i).Equals(folderTemp.elementAt(i-1)))
 				{
 					return true;
 				}
