@@ -357,7 +357,7 @@ public partial class Main : System.Windows.Forms.Form
 		if(!doubledNames())
 		{
 			String resultsString = "";
-			int x = 0;
+			int itemsRenamed = 0;
 			for(int i=0;i<dirList.size();i++)
 			{
 				// Integer division happens before the cast. With Maximum 100 and 3 items the bar
@@ -382,19 +382,19 @@ public partial class Main : System.Windows.Forms.Form
 						}
 					}
 					resultsString += oldName.getAbsolutePath()+" renamed to: "+newName.getName()+"; ";
-					x++;
+					itemsRenamed++;
 				}
 				// Repaints between renames because the loop runs on the UI thread.
 				this.Update();
 			}
-			progressText.Text = "Process Complete:  "+x+" file(s) renamed.";
+			progressText.Text = "Process Complete:  "+itemsRenamed+" file(s) renamed.";
 			progressBar.Value = progressBar.Minimum;
 			// Each run appends one timestamped line to the log file, listing every renamed item as "old
 			// path renamed to: new name;".
 			if(logResults)
 			{
 				PrintFile.makePrinterAppend(programDirectory+Info.getLogFile());
-				PrintFile.println(Functions.formatDate(java.lang.System.currentTimeMillis())+": Renamed "+x+" item(s): "+resultsString);
+				PrintFile.println(Functions.formatDate(java.lang.System.currentTimeMillis())+": Renamed "+itemsRenamed+" item(s): "+resultsString);
 				PrintFile.close();
 			}
 		}
