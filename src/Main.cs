@@ -360,9 +360,9 @@ public partial class Main : System.Windows.Forms.Form
 			int itemsRenamed = 0;
 			for(int i=0;i<dirList.size();i++)
 			{
-				// Integer division happens before the cast. With Maximum 100 and 3 items the bar
+				// The division is on whole numbers: with Maximum 100 and 3 items the bar
 				// shows 0, 33 and 66, and it returns to Minimum after the loop.
-				progressBar.Value = Convert.doubleToInt((double)(i*progressBar.Maximum/dirList.size()));
+				progressBar.Value = Convert.doubleToInt(i*progressBar.Maximum/dirList.size());
 				java.io.File oldName = new java.io.File(dirList.elementAt(i).ToString());
 				// The new path is the folder of the stored path plus the name shown in the list at
 				// the same index.
@@ -417,7 +417,7 @@ public partial class Main : System.Windows.Forms.Form
 			if(f.isFile())
 			{
 				progressText.Text = "Original filename: "+Functions.getFileNameFormatted(dirList.elementAt(directoryList.SelectedIndex).ToString(),60,"\\")+
-					"     ("+Functions.displayFileSize((double)f.length(),DISPLAY_DECIMALS_NUM)+")";
+					"     ("+Functions.displayFileSize(f.length(),DISPLAY_DECIMALS_NUM)+")";
 				// The tooltip is set after the text because changing progressText's text clears
 				// its tooltip.
 				toolTip.SetToolTip(progressText,dirList.elementAt(directoryList.SelectedIndex).ToString());
@@ -448,8 +448,8 @@ public partial class Main : System.Windows.Forms.Form
 		Vector files = Convert.stringArrayToVector(dir.list());
 		for(int i=0;i<files.size();i++)
 		{
-			progressText.Text = "Adding file to list: "+Functions.getFileNameFormatted(Functions.addSlash(dir.getAbsolutePath(),"\\")+(string)files.elementAt(i),60,"\\");
-			java.io.File f = new java.io.File(Functions.addSlash(dir.getAbsolutePath(),"\\")+(string)files.elementAt(i));
+			progressText.Text = "Adding file to list: "+Functions.getFileNameFormatted(Functions.addSlash(dir.getAbsolutePath(),"\\")+files.elementAt(i),60,"\\");
+			java.io.File f = new java.io.File(Functions.addSlash(dir.getAbsolutePath(),"\\")+files.elementAt(i));
 			if(f.isDirectory())
 			{
 				if(recursive)
@@ -463,7 +463,7 @@ public partial class Main : System.Windows.Forms.Form
 			{
 				filesAdded++;
 				// Only files add to the size total; folders count as items but add no bytes.
-				totalFileLength += (double)f.length();
+				totalFileLength += f.length();
 				dirList.addElement(f.getAbsolutePath());
 				directoryList.Items.Add(f.getName());
 			}
