@@ -659,7 +659,7 @@ public partial class Main : System.Windows.Forms.Form
 			totalFileLength = 0;
 			checkAbilities();
 			// Saved as defDirOpen on close, so the dialog opens here on the next run.
-			lastOpenDirectory = Functions.getPathOnly(Functions.addSlash(folderBrowserDialog.SelectedPath,"\\"),"\\");;
+			lastOpenDirectory = Functions.getPathOnly(Functions.addSlash(folderBrowserDialog.SelectedPath,"\\"),"\\");
 		}
 		this.Cursor = Cursors.Default;
 	}
