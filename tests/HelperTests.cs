@@ -4,7 +4,7 @@ using java.util;
 using Xunit;
 
 /// <summary>
-/// The rules of the shared classes that the jobs rest on.
+/// The rules of the shared classes that the program rests on.
 /// </summary>
 public class HelperTests
 {

@@ -44,7 +44,7 @@ public class ListTests
 	}
 }
 
-public class ListJobTests
+public class ListItemTests
 {
 	[Fact]
 	public void selectingShowsTheOriginalNameAndSizeTheFolderCountOrTheSelectionCount()
